@@ -1,0 +1,72 @@
+using UnityEngine;
+using TMPro;
+
+public class MoveSystem : MonoBehaviour
+{
+    public GameObject correctSlot;
+
+    [SerializeField] private GameObject ScoreManager;
+
+    [SerializeField] private TextMeshProUGUI textScore;
+
+    bool isMoving;
+    bool isFinished;
+
+    float startPosX;
+    float startPosY;
+
+    Vector3 resetPosition;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        resetPosition = transform.localPosition;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (!isFinished)
+        {
+            if (isMoving)
+            {
+                var mousePos = Input.mousePosition;
+                mousePos = Camera.main.ScreenToWorldPoint (mousePos);
+                gameObject.transform.localPosition = new Vector3 (mousePos.x-startPosX, mousePos.y-startPosY, gameObject.transform.localPosition.z);
+            }   
+        }
+
+    }
+
+    void OnMouseDown ()
+    {
+        if (Input.GetMouseButtonDown(0))
+        {
+            var mousePos = Input.mousePosition;
+            mousePos = Camera.main.ScreenToWorldPoint (mousePos);
+            startPosX = mousePos.x - transform.localPosition.x;
+            startPosY = mousePos.y - transform.localPosition.y;
+            isMoving = true;
+        }
+    }
+
+    void OnMouseUp ()
+    {
+        isMoving = false;
+        if (Mathf.Abs(transform.localPosition.x - correctSlot.transform.localPosition.x) <= 0.5f &&
+            Mathf.Abs(transform.localPosition.y - correctSlot.transform.localPosition.y) <= 0.5f)
+        {
+            transform.position = new Vector3(correctSlot.transform.position.x, correctSlot.transform.position.y, correctSlot.transform.position.z);
+            isFinished = true;
+            ScoreManager.GetComponent<ScoreKeeper>().AddPoints();
+            ScoreManager.GetComponent<ScoreKeeper>().IncreaseScore();
+            textScore.text = "Score : " + ScoreManager.GetComponent<ScoreKeeper>().GetScore();
+        }
+        else
+        {
+            transform.localPosition = new Vector3(resetPosition.x, resetPosition.y, resetPosition.z);
+            ScoreManager.GetComponent<ScoreKeeper>().DecreaseScore();
+            textScore.text = "Score : " + ScoreManager.GetComponent<ScoreKeeper>().GetScore();
+        }
+    }
+}
