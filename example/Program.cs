@@ -82,11 +82,12 @@ public class Level
     // Presses the mouse on the letter, moves it that far right of its slot and lets go
     public void Drag(int index, float offSlot)
     {
+        var slot = Letters[index].GetComponent<MoveSystem>().correctSlot.transform.position;
         Input.mousePosition = Letters[index].transform.position;
         Input.mouseButtonPressed = 0;
         Letters[index].SendMessage("OnMouseDown");
         Input.mouseButtonPressed = -1;
-        Input.mousePosition = new Vector3(index + offSlot, 3, 0);
+        Input.mousePosition = slot with { x = slot.x + offSlot };
         Send("Update");
         Letters[index].SendMessage("OnMouseUp");
         Send("Update");
