@@ -1,5 +1,5 @@
 // Does the engine's part, as no scene files are written: builds level 1, sets its serialized
-// fields, sends Start, Update and the mouse messages; and the player's, for one round.
+// fields, sends its messages; and the player's, for one round.
 using System;
 using System.Reflection;
 using TMPro;

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine, which can't be had here: only the members called; no renderer,
-// physics or editor.
+// Stand-in for the Unity engine, which can't be had here: only the members called.
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -43,6 +43,7 @@ public class GameTests
         SceneManager.LoadScene(1);
         var level = new Level("AB");
         level.Drag(0, 0);
+        level.Drag(0, 0);
         Assert.False(level.FinishPanel.activeSelf);
         Assert.True(level.dragAndDropText.activeSelf);
         level.Drag(1, 0);

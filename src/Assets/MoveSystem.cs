@@ -53,6 +53,10 @@ public class MoveSystem : MonoBehaviour
     void OnMouseUp ()
     {
         isMoving = false;
+        if (isFinished)
+        {
+            return;
+        }
         if (Mathf.Abs(transform.localPosition.x - correctSlot.transform.localPosition.x) <= 0.5f &&
             Mathf.Abs(transform.localPosition.y - correctSlot.transform.localPosition.y) <= 0.5f)
         {
