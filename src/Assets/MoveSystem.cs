@@ -60,7 +60,7 @@ public class MoveSystem : MonoBehaviour
         if (Mathf.Abs(transform.localPosition.x - correctSlot.transform.localPosition.x) <= 0.5f &&
             Mathf.Abs(transform.localPosition.y - correctSlot.transform.localPosition.y) <= 0.5f)
         {
-            transform.position = new Vector3(correctSlot.transform.position.x, correctSlot.transform.position.y, correctSlot.transform.position.z);
+            transform.position = correctSlot.transform.position;
             isFinished = true;
             ScoreManager.GetComponent<ScoreKeeper>().AddPoints();
             ScoreManager.GetComponent<ScoreKeeper>().IncreaseScore();
@@ -68,7 +68,7 @@ public class MoveSystem : MonoBehaviour
         }
         else
         {
-            transform.localPosition = new Vector3(resetPosition.x, resetPosition.y, resetPosition.z);
+            transform.localPosition = resetPosition;
             ScoreManager.GetComponent<ScoreKeeper>().DecreaseScore();
             textScore.text = "Score : " + ScoreManager.GetComponent<ScoreKeeper>().GetScore();
         }
