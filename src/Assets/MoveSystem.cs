@@ -30,8 +30,7 @@ public class MoveSystem : MonoBehaviour
         {
             if (isMoving)
             {
-                var mousePos = Input.mousePosition;
-                mousePos = Camera.main.ScreenToWorldPoint (mousePos);
+                var mousePos = Camera.main.ScreenToWorldPoint (Input.mousePosition);
                 gameObject.transform.localPosition = new Vector3 (mousePos.x-startPosX, mousePos.y-startPosY, gameObject.transform.localPosition.z);
             }   
         }
@@ -42,8 +41,7 @@ public class MoveSystem : MonoBehaviour
     {
         if (Input.GetMouseButtonDown(0))
         {
-            var mousePos = Input.mousePosition;
-            mousePos = Camera.main.ScreenToWorldPoint (mousePos);
+            var mousePos = Camera.main.ScreenToWorldPoint (Input.mousePosition);
             startPosX = mousePos.x - transform.localPosition.x;
             startPosY = mousePos.y - transform.localPosition.y;
             isMoving = true;
